@@ -109,7 +109,7 @@ namespace online_Book_System
                 aadhaar_ac.Text = "";
                 amt.Text = "";
                 DropDownList1.SelectedIndex = 0 ;
-                Response.Redirect("Default.aspx");
+                Response.Redirect("Home.aspx");
             }
 
         }

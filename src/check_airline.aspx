@@ -1,0 +1,14 @@
+<%@ Page Title="Check airline booking" Language="C#" MasterPageFile="~/Site1.Master" AutoEventWireup="true" CodeBehind="check_airline.aspx.cs" Inherits="online_Book_System.check_airline" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h2>Check airline booking</h2>
+    <table>
+        <tr><td>Aadhaar No.</td><td><asp:TextBox ID="aadhar_n" runat="server"></asp:TextBox>
+            <asp:Button ID="Button1" runat="server" Text="Check" OnClick="Button1_Click" /></td></tr>
+        <tr><td>Flying To</td><td><asp:TextBox ID="TextBox1" runat="server" ReadOnly="true"></asp:TextBox></td></tr>
+        <tr><td>Class</td><td><asp:TextBox ID="TextBox3" runat="server" ReadOnly="true"></asp:TextBox></td></tr>
+        <tr><td>Date</td><td><asp:TextBox ID="TextBox4" runat="server" ReadOnly="true"></asp:TextBox></td></tr>
+        <tr><td>Ticket No.</td><td><asp:TextBox ID="TextBox5" runat="server" ReadOnly="true"></asp:TextBox></td></tr>
+    </table>
+</asp:Content>
