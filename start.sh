@@ -25,8 +25,8 @@ http {
     server {
         listen 127.0.0.1:$PORT;
         root $SITE;
+        location = / { return 302 /Home.aspx; }
         location / {
-            index Home.aspx;
             fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
             include /etc/nginx/fastcgi_params;
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
