@@ -5,7 +5,6 @@
 PORT=${PORT:-8080}
 FASTCGI_PORT=$((PORT + 1))
 SITE=$(realpath "${1:-$(dirname "$0")/src}")
-export MONO_IOMAP=all
 
 [ -f "$SITE/App_Data/db2.accdb" ] || sqlite3 "$SITE/App_Data/db2.accdb" < "$SITE/App_Data/schema.sql" || exit 1
 

@@ -18,8 +18,7 @@ namespace System.Data.OleDb
         {
             var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
             string dataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? "App_Data";
-            path = ((string)builder["Data Source"]).Replace("|DataDirectory|", dataDirectory + "\\")
-                .Replace('\\', '/').Replace("//", "/");
+            path = ((string)builder["Data Source"]).Replace('\\', '/').Replace("|DataDirectory|", dataDirectory);
         }
 
         public void Open()

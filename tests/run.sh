@@ -7,7 +7,8 @@ dotnet build src/online_Book_System.csproj
 SITE=$(mktemp -d)
 cp -r src/. "$SITE"
 rm -f "$SITE/App_Data/db2.accdb"
-export PORT=8090 SITE_URL=http://127.0.0.1:8090/ SITE_DB="$SITE/App_Data/db2.accdb"
+export PORT=8090
+export SITE_URL=http://127.0.0.1:$PORT/ SITE_DB="$SITE/App_Data/db2.accdb"
 ./start.sh "$SITE" &
 START_PID=$!
 trap 'kill $START_PID; wait $START_PID; rm -rf "$SITE"' EXIT
