@@ -9,7 +9,7 @@ namespace online_Book_System.Tests
     public class Site
     {
         private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() })
-        { BaseAddress = new Uri(Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8090/") };
+        { BaseAddress = new Uri(Environment.GetEnvironmentVariable("SITE_URL")) };
         private readonly Dictionary<string, string> fields = new Dictionary<string, string>();
         public string Html;
         public Uri Url;
@@ -74,11 +74,11 @@ namespace online_Book_System.Tests
             WebUtility.HtmlDecode(Regex.Match(tag, name + "=\"([^\"]*)\"").Groups[1].Value);
 
         // Asks the site's database, as made by the start, through the sqlite3 command, with the
-        // Aadhaar number as the parameter @a.
+        // Aadhaar number as the parameter @a; waits while the site, serving another test, writes.
         public static string Query(string sql, string aadhaar)
         {
             var sqlite = Process.Start(new ProcessStartInfo("sqlite3",
-                new[] { "-cmd", ".parameter set @a " + aadhaar, Environment.GetEnvironmentVariable("SITE_DB"), sql })
+                new[] { "-cmd", ".timeout 5000", "-cmd", ".parameter set @a " + aadhaar, Environment.GetEnvironmentVariable("SITE_DB"), sql })
             { RedirectStandardOutput = true });
             string result = sqlite.StandardOutput.ReadToEnd().Trim();
             sqlite.WaitForExit();
