@@ -58,6 +58,7 @@ namespace online_Book_System
                         }
                     }
                 }
+                ViewState["amt"] = amt.Text;
                 if (!DropDownList1.Page.IsPostBack)
                 {
                     DropDownList1.Items.Add("select payment type");
@@ -72,6 +73,7 @@ namespace online_Book_System
 
         protected void Button1_Click(object sender, EventArgs e)
         {
+            amt.Text = (string)ViewState["amt"];
             if (aadhaar_ac.Text == "")
             {
                 this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter aadhaar No');", true);
@@ -101,15 +103,15 @@ namespace online_Book_System
             cmd.Parameters.AddWithValue("?", aadhaar_ac.Text);
             cmd.Parameters.AddWithValue("?", amt.Text);
             cmd.Parameters.AddWithValue("?", DropDownList1.Text);
-            int n = cmd.ExecuteNonQuery();
-            scon.Close();
+            int n;
+            try { n = cmd.ExecuteNonQuery(); }
+            finally { scon.Close(); }
             if (n > 0)
             {
-                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('Payment Successful');", true);
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('Payment Successful');window.location='Home.aspx';", true);
                 aadhaar_ac.Text = "";
                 amt.Text = "";
                 DropDownList1.SelectedIndex = 0 ;
-                Response.Redirect("Home.aspx");
             }
 
         }

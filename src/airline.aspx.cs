@@ -31,6 +31,7 @@ namespace online_Book_System
                     {
                         DropDownList1.Items.Add(dr4["add"].ToString());
                     }
+                    conn4.Close();
                 }
                 if (!DropDownList2.Page.IsPostBack)
                 {
@@ -43,6 +44,7 @@ namespace online_Book_System
                     {
                       DropDownList2.Items.Add(dr["add"].ToString());
                     }
+                    conn2.Close();
                 }
                 if (!DropDownList4.Page.IsPostBack)
             {
@@ -119,13 +121,62 @@ namespace online_Book_System
 
         protected void Button1_Click(object sender, EventArgs e)
         {
+            if (DropDownList5.Text == "Select Type")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select trip type');", true);
+                DropDownList5.Focus();
+                return;
+            }
+            else if (DropDownList1.Text == "Select From")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select from');", true);
+                DropDownList1.Focus();
+                return;
+            }
+            else if (DropDownList2.Text == "Select To")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select to');", true);
+                DropDownList2.Focus();
+                return;
+            }
+            else if (DropDownList3.Text == "Select Class")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select class');", true);
+                DropDownList3.Focus();
+                return;
+            }
+            else if (adult_no.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter adults');", true);
+                adult_no.Focus();
+                return;
+            }
+            else if (DropDownList4.Text == "Select Airline")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select airline');", true);
+                DropDownList4.Focus();
+                return;
+            }
+            else if (date_in.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter date');", true);
+                date_in.Focus();
+                return;
+            }
+            else if (uid.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter Aadhaar No');", true);
+                uid.Focus();
+                return;
+            }
+
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
           
             conn.Open();
             string qur;
             string generated;
             Random RNGGenerated = new Random();
-            generated = RNGGenerated.Next(1,30).ToString();
+            generated = RNGGenerated.Next(1,int.MaxValue).ToString();
             qur = "insert into airlinetable values(?,?,?,?,?,?,?,?,?,?,?)";
             cmd = new OleDbCommand(qur, conn);
             cmd.Parameters.AddWithValue("?", DropDownList5.Text);
@@ -140,8 +191,9 @@ namespace online_Book_System
             cmd.Parameters.AddWithValue("?", uid.Text);
             cmd.Parameters.AddWithValue("?", generated);
 
-            int n = cmd.ExecuteNonQuery();
-            conn.Close();
+            int n;
+            try { n = cmd.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             if (n > 0)
             {
                 Server.Transfer("PaymentGetway.aspx");

@@ -41,7 +41,7 @@ namespace online_Book_System
         }
         protected void gen_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gen.SelectedItem.ToString() == "Select gender")
+            if (gen.SelectedItem.ToString() == "Salect Gender")
             {
                 gen1.Text = "";
                 return;
@@ -133,7 +133,7 @@ namespace online_Book_System
             string qur;
             string generated;
             Random RNGGenerated = new Random();
-            generated = RNGGenerated.Next(1, 30).ToString();
+            generated = RNGGenerated.Next(1, int.MaxValue).ToString();
             qur = "insert into bustable values(?,?,?,?,?,?,?,?,?)";
             cmd = new OleDbCommand(qur, conn);
             cmd.Parameters.AddWithValue("?", fname.Text);
@@ -146,8 +146,9 @@ namespace online_Book_System
             cmd.Parameters.AddWithValue("?", uid.Text);
             cmd.Parameters.AddWithValue("?", generated);
                 
-            int n = cmd.ExecuteNonQuery();
-            conn.Close();
+            int n;
+            try { n = cmd.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             if (n > 0)
             {
                 mainmess.Visible = true;

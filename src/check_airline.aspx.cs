@@ -34,9 +34,11 @@ namespace online_Book_System
                 TextBox3.Text = dr["classess"].ToString();
                 TextBox4.Text = dr["select_book_date"].ToString();
                 TextBox5.Text = dr["ticket_no"].ToString();
+                conn.Close();
                 return;
 
             }
+            conn.Close();
             this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsnotValid", "alert('Record Not found');", true);
         }
     }

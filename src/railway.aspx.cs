@@ -22,6 +22,7 @@ namespace online_Book_System
                 {
                     DropDownList1.Items.Add(dr4["add"].ToString());
                 }
+                conn4.Close();
             }
             if (!DropDownList2.Page.IsPostBack)
             {
@@ -34,6 +35,7 @@ namespace online_Book_System
                 {
                     DropDownList2.Items.Add(dr["add"].ToString());
                 }
+                conn2.Close();
             }
             if (!DropDownList3.Page.IsPostBack)
             {
@@ -46,6 +48,7 @@ namespace online_Book_System
                 {
                     DropDownList3.Items.Add(dr["add"].ToString());
                 }
+                conn3.Close();
             }
             if (!DropDownList4.Page.IsPostBack)
             {
@@ -58,6 +61,7 @@ namespace online_Book_System
                 {
                     DropDownList4.Items.Add(dr["add"].ToString());
                 }
+                conn4.Close();
             }
             if (!IsPostBack)
             {
@@ -86,13 +90,56 @@ namespace online_Book_System
 
         protected void Button1_Click(object sender, EventArgs e)
         {
+            if (DropDownList1.Text == "Select From")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select from station');", true);
+                DropDownList1.Focus();
+                return;
+            }
+            else if (DropDownList2.Text == "Select To")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select to station');", true);
+                DropDownList2.Focus();
+                return;
+            }
+            else if (DropDownList3.Text == "Select class")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select class');", true);
+                DropDownList3.Focus();
+                return;
+            }
+            else if (DropDownList4.Text == "Select Quota")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please select quota');", true);
+                DropDownList4.Focus();
+                return;
+            }
+            else if (member.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter members');", true);
+                member.Focus();
+                return;
+            }
+            else if (date_in.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter date');", true);
+                date_in.Focus();
+                return;
+            }
+            else if (uid.Text == "")
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "IsValid", "alert('please enter Aadhaar No');", true);
+                uid.Focus();
+                return;
+            }
+
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
 
             conn.Open();
             string qur;
             string generated;
             Random RNGGenerated = new Random();
-            generated = RNGGenerated.Next(1, 30).ToString();
+            generated = RNGGenerated.Next(1, int.MaxValue).ToString();
             qur = "insert into railwaytable values(?,?,?,?,?,?,?,?)";
             cmd = new OleDbCommand(qur, conn);
             cmd.Parameters.AddWithValue("?", DropDownList1.Text);
@@ -104,8 +151,9 @@ namespace online_Book_System
             cmd.Parameters.AddWithValue("?", uid.Text);
             cmd.Parameters.AddWithValue("?", generated);
 
-            int n = cmd.ExecuteNonQuery();
-            conn.Close();
+            int n;
+            try { n = cmd.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             if (n > 0)
             {
                 Server.Transfer("PaymentGetway.aspx");

@@ -9,9 +9,11 @@ namespace online_Book_System.Tests
             Assert.Equal(name, site["txtname"]);
             Assert.Equal(aadhaar, site["aadhaar_ac"]);
             Assert.Equal(fare, site["amt"]);
-            site["DropDownList1"] = "Debit Card";
             site.Click("Button1");
-            Assert.EndsWith("/Home.aspx", site.Url.AbsolutePath);
+            Assert.True(site.Alerts("Select Paymet Type"));
+            (site["DropDownList1"], site["amt"]) = ("Debit Card", "1");
+            site.Click("Button1");
+            Assert.Contains("alert('Payment Successful');window.location='Home.aspx';", site.Html);
             Assert.Equal(fare + "|Debit Card", Site.Query("select amt, payment_type from paymenttable where aadhaar = @a", aadhaar));
         }
 
@@ -21,7 +23,7 @@ namespace online_Book_System.Tests
             site["aadhar_n"] = aadhaar;
             site.Click("Button1");
             string ticket = Site.Query("select ticket_no from " + table + " where " + aadhaarColumn + " = @a", aadhaar);
-            Assert.InRange(int.Parse(ticket), 1, 29);
+            Assert.True(int.Parse(ticket) > 0);
             foreach (var (box, value) in expected.Append(("TextBox5", ticket)))
                 Assert.Equal(value, site[box]);
         }
@@ -48,6 +50,21 @@ namespace online_Book_System.Tests
             Pay(site, "Asha", "Name", aadhaar, "800");
             Check(site, "check_bus.aspx", aadhaar, "bustable", "aadhaar_no",
                 ("TextBox1", "Asha"), ("TextBox2", "Rao"), ("TextBox3", "Dolphin Travels A/C Sleeper"), ("TextBox4", date));
+        }
+
+        [Fact]
+        public void BusTicketNumbersDiffer()
+        {
+            string aadhaar = Site.NewAadhaar();
+            for (int i = 0; i < 30; i++)
+            {
+                var site = new Site().Open("bus.aspx");
+                (site["fname"], site["lname"], site["mail"], site["mob"]) = ("Ravi", "Shah", "ravi@example.com", "9800000003");
+                (site["gen"], site["DropDownList1"], site["uid"]) = ("Male", "Jugnu Travels A/C Sleeper", aadhaar);
+                site.Click("ImageButton1").PickDay("DateSelect");
+                site.Click("Button1");
+            }
+            Assert.Equal("30", Site.Query("select count(distinct ticket_no) from bustable where aadhaar_no = @a", aadhaar));
         }
 
         [Fact]

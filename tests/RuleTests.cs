@@ -3,14 +3,19 @@ namespace online_Book_System.Tests
     public class RuleTests
     {
         [Fact]
-        public void BusWithAnEmptyFieldAlertsAndStoresNothing()
+        public void BookingWithAnEmptyFieldAlertsAndStoresNothing()
         {
-            var site = new Site().Open("bus.aspx");
-            string aadhaar = Site.NewAadhaar();
-            (site["lname"], site["mail"], site["mob"], site["uid"]) = ("Rao", "rao@example.com", "9800000002", aadhaar);
-            site.Click("Button1");
-            Assert.True(site.Alerts("please enter first name"));
-            Assert.Equal("0", Site.Query("select count(*) from bustable where aadhaar_no = @a", aadhaar));
+            foreach (var (page, table, column, alert) in new[] { ("bus.aspx", "bustable", "aadhaar_no", "please enter first name"),
+                ("railway.aspx", "railwaytable", "aadhaar", "please select from station"), ("airline.aspx", "airlinetable", "aadhaar", "please select trip type") })
+            {
+                var site = new Site().Open(page);
+                string aadhaar = Site.NewAadhaar();
+                site["uid"] = aadhaar;
+                site.Click("Button1");
+                Assert.True(site.Alerts(alert));
+                Assert.Equal("0", Site.Query("select count(*) from " + table + " where " + column + " = @a", aadhaar));
+            }
+            Assert.Equal(0, Site.OpenOnDatabase());
         }
 
         [Fact]
@@ -23,7 +28,7 @@ namespace online_Book_System.Tests
             Assert.True(site.Alerts("please enter aadhaar No"));
             site["aadhaar_ac"] = aadhaar;
             site.Click("Button1");
-            Assert.True(site.Alerts("Select Paymet Type"));
+            Assert.True(site.Alerts("please enter Amount"));
             Assert.Equal("0", Site.Query("select count(*) from paymenttable where aadhaar = @a", aadhaar));
         }
 
@@ -38,6 +43,7 @@ namespace online_Book_System.Tests
                 Assert.True(site.Alerts("Record Not found"));
                 Assert.Equal("", site["TextBox1"] + site["TextBox3"] + site["TextBox4"] + site["TextBox5"]);
             }
+            Assert.Equal(0, Site.OpenOnDatabase());
         }
     }
 }

@@ -2,6 +2,9 @@ using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
 
+// One test at a time, so that no other test's request holds the database open while one counts.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace online_Book_System.Tests
 {
     // A browser's part over HTTP: opens a page of the site that tests/run.sh serves, keeps its
@@ -74,16 +77,24 @@ namespace online_Book_System.Tests
             WebUtility.HtmlDecode(Regex.Match(tag, name + "=\"([^\"]*)\"").Groups[1].Value);
 
         // Asks the site's database, as made by the start, through the sqlite3 command, with the
-        // Aadhaar number as the parameter @a; waits while the site, serving another test, writes.
+        // Aadhaar number as the parameter @a.
         public static string Query(string sql, string aadhaar)
         {
             var sqlite = Process.Start(new ProcessStartInfo("sqlite3",
-                new[] { "-cmd", ".timeout 5000", "-cmd", ".parameter set @a " + aadhaar, Environment.GetEnvironmentVariable("SITE_DB"), sql })
+                new[] { "-cmd", ".parameter set @a " + aadhaar, Environment.GetEnvironmentVariable("SITE_DB"), sql })
             { RedirectStandardOutput = true });
             string result = sqlite.StandardOutput.ReadToEnd().Trim();
             sqlite.WaitForExit();
             return result;
         }
+
+        // How many files stand open on the site's database, in all processes.
+        public static int OpenOnDatabase() => Directory.GetDirectories("/proc").Sum(process =>
+        {
+            try { return Directory.GetFiles(process + "/fd").Count(fd => new FileInfo(fd).LinkTarget == Environment.GetEnvironmentVariable("SITE_DB")); }
+            catch (IOException) { return 0; }
+            catch (UnauthorizedAccessException) { return 0; }
+        });
 
         public static string NewAadhaar() => Random.Shared.NextInt64(100000000000, 999999999999).ToString();
     }
