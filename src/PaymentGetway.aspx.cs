@@ -43,7 +43,7 @@ namespace online_Book_System
                     }
                     else
                     {
-                        if (prev is airline_5564)
+                        if (prev is Airline)
                         {
                             OleDbConnection conn3 = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
                             conn3.Open();
@@ -51,9 +51,9 @@ namespace online_Book_System
                             OleDbCommand cmdSel3 = new OleDbCommand("SELECT * FROM airamt ", conn3);
                             OleDbDataReader dr3 = cmdSel3.ExecuteReader();
                             if (dr3.Read()) { amt.Text = dr3["amt"].ToString(); }
-                            txtname.Text = ((airline_5564)prev).Name_S;
+                            txtname.Text = ((Airline)prev).Name_S;
                             sht_d.Text = "Class";
-                            aadhaar_ac.Text = ((airline_5564)prev).Adno;
+                            aadhaar_ac.Text = ((Airline)prev).Adno;
                             conn3.Close();
                         }
                     }

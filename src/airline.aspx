@@ -1,4 +1,4 @@
-<%@ Page Title="Airline" Language="C#" MasterPageFile="~/Site1.Master" AutoEventWireup="true" CodeBehind="airline.aspx.cs" Inherits="online_Book_System.airline_5564" %>
+<%@ Page Title="Airline" Language="C#" MasterPageFile="~/Site1.Master" AutoEventWireup="true" CodeBehind="airline.aspx.cs" Inherits="online_Book_System.Airline" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">

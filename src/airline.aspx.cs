@@ -6,7 +6,7 @@ using System.Data.OleDb;
 
 namespace online_Book_System
 {
-    public partial class airline_5564 : System.Web.UI.Page
+    public partial class Airline : System.Web.UI.Page
     {
         public OleDbCommand cmd;
         protected void Page_Load(object sender, EventArgs e)

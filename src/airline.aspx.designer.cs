@@ -1,6 +1,6 @@
 namespace online_Book_System
 {
-    public partial class airline_5564
+    public partial class Airline
     {
         protected global::System.Web.UI.WebControls.DropDownList DropDownList5;
         protected global::System.Web.UI.WebControls.DropDownList DropDownList1;
