@@ -131,9 +131,7 @@ namespace online_Book_System
 
             conn.Open();
             string qur;
-            string generated;
-            Random RNGGenerated = new Random();
-            generated = RNGGenerated.Next(1, int.MaxValue).ToString();
+            string ticket = new Random().Next(1, int.MaxValue).ToString();
             qur = "insert into bustable values(?,?,?,?,?,?,?,?,?)";
             cmd = new OleDbCommand(qur, conn);
             cmd.Parameters.AddWithValue("?", fname.Text);
@@ -144,7 +142,7 @@ namespace online_Book_System
             cmd.Parameters.AddWithValue("?", bustype1.Text);
             cmd.Parameters.AddWithValue("?", date_in.Text);
             cmd.Parameters.AddWithValue("?", uid.Text);
-            cmd.Parameters.AddWithValue("?", generated);
+            cmd.Parameters.AddWithValue("?", ticket);
                 
             int n;
             try { n = cmd.ExecuteNonQuery(); }
