@@ -96,10 +96,7 @@ namespace online_Book_System
 
             OleDbConnection scon = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
             scon.Open();
-            string qur;
-
-            qur = "insert into paymenttable values(?,?,?)";
-            cmd = new OleDbCommand(qur, scon);
+            cmd = new OleDbCommand("insert into paymenttable values(?,?,?)", scon);
             cmd.Parameters.AddWithValue("?", aadhaar_ac.Text);
             cmd.Parameters.AddWithValue("?", amt.Text);
             cmd.Parameters.AddWithValue("?", DropDownList1.Text);

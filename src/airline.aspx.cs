@@ -173,10 +173,8 @@ namespace online_Book_System
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
           
             conn.Open();
-            string qur;
             string ticket = new Random().Next(1, int.MaxValue).ToString();
-            qur = "insert into airlinetable values(?,?,?,?,?,?,?,?,?,?,?)";
-            cmd = new OleDbCommand(qur, conn);
+            cmd = new OleDbCommand("insert into airlinetable values(?,?,?,?,?,?,?,?,?,?,?)", conn);
             cmd.Parameters.AddWithValue("?", DropDownList5.Text);
             cmd.Parameters.AddWithValue("?", DropDownList1.Text);
             cmd.Parameters.AddWithValue("?", DropDownList2.Text);

@@ -130,10 +130,8 @@ namespace online_Book_System
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
 
             conn.Open();
-            string qur;
             string ticket = new Random().Next(1, int.MaxValue).ToString();
-            qur = "insert into bustable values(?,?,?,?,?,?,?,?,?)";
-            cmd = new OleDbCommand(qur, conn);
+            cmd = new OleDbCommand("insert into bustable values(?,?,?,?,?,?,?,?,?)", conn);
             cmd.Parameters.AddWithValue("?", fname.Text);
             cmd.Parameters.AddWithValue("?", lname.Text);
             cmd.Parameters.AddWithValue("?", mail.Text);

@@ -136,10 +136,8 @@ namespace online_Book_System
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=|DataDirectory|\\db2.accdb;Persist Security Info=True");
 
             conn.Open();
-            string qur;
             string ticket = new Random().Next(1, int.MaxValue).ToString();
-            qur = "insert into railwaytable values(?,?,?,?,?,?,?,?)";
-            cmd = new OleDbCommand(qur, conn);
+            cmd = new OleDbCommand("insert into railwaytable values(?,?,?,?,?,?,?,?)", conn);
             cmd.Parameters.AddWithValue("?", DropDownList1.Text);
             cmd.Parameters.AddWithValue("?", DropDownList2.Text);
             cmd.Parameters.AddWithValue("?", DropDownList3.Text);
